@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class ajustosPantallaFin : MonoBehaviour
+{
+    public float W_;
+
+    public float H_;
+
+    public GameObject FonsPantalla;
+
+    public GameObject MenuObj;
+
+    public UnityEngine.Camera cam;
+
+    public ajustosPantallaFin() {
+    }
+
+    public virtual void Start()
+    {
+        MenuObj = GameObject.Find("Controller");
+        cam = GameObject.Find("cam4").camera;
+        W_ = cam.pixelWidth * (cam.orthographicSize / cam.pixelHeight);
+        H_ = cam.orthographicSize;
+        FonsPantalla = GameObject.Find("Fons");
+        float ___W_;
+        ___W_ = default(float);
+        float ___H_;
+        ___H_ = default(float);
+        ___W_ = W_ / H_ - 0.2f;
+        ___H_ = H_ / W_ + 0.5f;
+        FonsPantalla.transform.localScale = new Vector3(___W_, ___H_, (float)0);
+    }
+}
