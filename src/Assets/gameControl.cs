@@ -267,7 +267,7 @@ public class gameControl : MonoBehaviour
 	}
 	public void recarregarPantalla()
 	{
-		Application.LoadLevel(("ingame_" + this.pantallaQueEstem));
+		Application.LoadLevel(("pantalla_" + this.pantallaQueEstem));
 		this.resetTime();
 	}
 	public void resetTime()

@@ -59,6 +59,7 @@ public class loaderGestor : MonoBehaviour
     {
         carObj = GameObject.Find("carObj");
         persoObj = GameObject.Find("persoObj");
+        MenuObj = GameObject.Find("Controller");
         cotxe = ((MenuController)(object)MenuObj.GetComponent(typeof(MenuController))).getnumCarEscollit();
         perso = ((MenuController)(object)MenuObj.GetComponent(typeof(MenuController))).getnumPersoEscollit();
         UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(" NUM CAR I PERSO ", (object)cotxe), " "), (object)perso));

@@ -70,7 +70,7 @@ public class persoSelect : MonoBehaviour
 
 	public virtual void Start()
 	{
-		obj = gameObject;
+		obj = this.gameObject;
 		MainObj = GameObject.Find("Main");
 		((MainControl)MainObj.GetComponent(typeof(MainControl))).setOffgame();
 		persoContainer = GameObject.Find("reponedor_cont");

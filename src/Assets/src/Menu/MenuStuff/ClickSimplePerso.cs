@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ClickSimplePerso : ClickSimple
+{
+    public ClickSimplePerso() {
+    }
+
+    public override object valorClick()
+    {
+        string nom = ((UnityEngine.Object)((Component)this).gameObject).name;
+        return System.Convert.ToDouble(nom.Substring(nom.Length - 1));
+    }
+
+    public virtual void resetClick()
+    {
+        changeGraficaFalse();
+    }
+}

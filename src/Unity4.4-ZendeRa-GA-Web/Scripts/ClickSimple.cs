@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ClickSimple : ClickSimplePersoBt
+{
+    public string nomFuncio;
+
+    public ClickSimple() {
+    }
+
+    public override void OnMouseDown()
+    {
+        bool clicableAbans = clicable;
+        clicable = false;
+        base.OnMouseDown();
+        clicable = clicableAbans;
+        if (clicable) MenuObj.SendMessage(nomFuncio, valorClick());
+    }
+
+    public virtual object valorClick()
+    {
+        return ((UnityEngine.Object)((Component)this).gameObject).name;
+    }
+}
