@@ -84,6 +84,9 @@ namespace UnityEngine
         {
             Component c = (Component)Activator.CreateInstance(type);
             c.gameObject = this;
+            // As Unity's serializer does, a public string field starts empty, not null.
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                if (f.FieldType == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
             components.Add(c);
             return c;
         }
@@ -407,11 +410,7 @@ namespace UnityEngine
                 c.espera -= Time.deltaTime;
                 if (c.espera <= 0) Avanca(c);
             }
-            foreach (GameObject g in Tots().ToList())
-            {
-                if (g.destruit) Treu(g);
-                else g.components.RemoveAll(c => c.destruit);
-            }
+            Escombra();
             if (nivellDemanat != null)
             {
                 string nivell = nivellDemanat;
@@ -420,6 +419,16 @@ namespace UnityEngine
                 Application.loadedLevelName = nivell;
                 LevelBuilder(nivell);
                 Comencen();
+                Escombra();
+            }
+        }
+
+        private static void Escombra()
+        {
+            foreach (GameObject g in Tots().ToList())
+            {
+                if (g.destruit) Treu(g);
+                else g.components.RemoveAll(c => c.destruit);
             }
         }
 
