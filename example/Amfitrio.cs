@@ -209,8 +209,7 @@ public class Amfitrio
 
     private void Instruccions()
     {
-        GameObject instruccions = Obj("instruccions");
-        FramesInstruccions(instruccions, "instrusGestorObj", "atrasInstrus_bt", "Main", "clicked");
+        FramesInstruccions(null, "instrusGestorObj", "atrasInstrus_bt", "Main", "clicked");
         GameObject frame1 = Player.FindAny("frame1"), frame2 = Player.FindAny("frame2");
         frame1.AddComponent<frame1_scr>();
         Obj("perso_fr1", frame1);
@@ -396,7 +395,6 @@ public class Amfitrio
         GameObject cargando = Obj("cargando");
         cargando.AddComponent<ajustosCargando>();
         Render("cargando_fondo", cargando).enabled = false;
-        Render("cargando_texto", cargando).enabled = false;
     }
 
     private void Circuits()

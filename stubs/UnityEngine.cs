@@ -17,7 +17,6 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            if (original is Component c) return Player.Clona(c.gameObject, null).GetComponent(c.GetType());
             GameObject copia = Player.Clona((GameObject)original, null);
             copia.name = original.name + "(Clone)";
             return copia;
@@ -36,8 +35,7 @@ namespace UnityEngine
 
         public static Object[] FindObjectsOfType(Type type)
         {
-            if (type == typeof(GameObject)) return Player.Tots().Where(g => g.activeInHierarchy).ToArray();
-            return Player.Tots().Where(g => g.activeInHierarchy).SelectMany(g => g.components).Where(type.IsInstanceOfType).ToArray();
+            return Player.Tots().Where(g => g.activeInHierarchy).ToArray();
         }
 
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -77,7 +75,6 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
         public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
-        public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
         public Component[] GetComponents(Type type) { return components.Where(type.IsInstanceOfType).ToArray(); }
 
         public Component AddComponent(Type type)
@@ -344,9 +341,7 @@ namespace UnityEngine
         public Transform transform;
     }
 
-    public class YieldInstruction { }
-
-    public class WaitForSeconds : YieldInstruction
+    public class WaitForSeconds
     {
         internal float segons;
         public WaitForSeconds(float seconds) { segons = seconds; }

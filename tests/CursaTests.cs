@@ -169,10 +169,10 @@ public class CursaTests : Joc
         Ordres("click pause_sp");
         Assert.Equal(0, Time.timeScale);
         Assert.True(Obj("ingame_Ui_menu").active && Obj("fons_ui").active && !Obj("pause_Ui").active);
-        Ordres("click instrus_ingame");
-        Assert.True(Obj("instruccions").active && !Obj("ingame_Ui_menu").active);
+        Ordres("click instrus_ingame", "click fletx_dret");
+        Assert.True(Obj("instruccions").active && !Obj("ingame_Ui_menu").active && Obj("frame2").active);
         Ordres("click atrasinstrus_ingame");
-        Assert.True(!Obj("instruccions").active && Obj("ingame_Ui_menu").active);
+        Assert.True(!Obj("instruccions").active && Obj("ingame_Ui_menu").active && Obj("frame1").active);
         Ordres("click tornar_ingame");
         Assert.Equal(1, Time.timeScale);
         Assert.True(Obj("pause_Ui").active && !Obj("ingame_Ui_menu").active);

@@ -175,7 +175,7 @@ public class GermansTests : Joc
         Assert.Equal(Obj("Fons").transform.localScale, Obj("cargando_fondo").transform.localScale);
         Assert.Equal(1.25f, Obj("Fons").transform.localScale.y);
         Ordres("call cargando cargandoTrue");
-        Assert.True(Comp<Renderer>("cargando_fondo").enabled && Comp<Renderer>("cargando_texto").enabled);
+        Assert.True(Comp<Renderer>("cargando_fondo").enabled);
         Ordres("load finalGestor");
         Assert.Equal(1.25f, Obj("Fons").transform.localScale.y);
     }

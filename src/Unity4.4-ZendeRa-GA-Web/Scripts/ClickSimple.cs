@@ -9,6 +9,7 @@ public class ClickSimple : ClickSimplePersoBt
     public ClickSimple() {
     }
 
+    // The rollover sprite of ClickSimplePersoBt, then the click to the handler set in the inspector.
     public override void OnMouseDown()
     {
         bool clicableAbans = clicable;
