@@ -356,16 +356,11 @@ public class Amfitrio
     }
 
     // The circuit game's screens, driven by the boot level's Controller (MenuController).
-    private static Camera Camara(string nom)
-    {
-        return Comp<Camera>(nom);
-    }
-
     private void Inici()
     {
         Obj("PivotFons");
         Obj("PivotRodes");
-        Camara("cam");
+        Comp<Camera>("cam");
         Botons(null, "Controller", "clickGestor", "continuar_pantalla");
         Obj("ajustosPantalla0").AddComponent<ajustosPantalla0>();
     }
@@ -403,7 +398,7 @@ public class Amfitrio
         for (int i = 1; i <= 3; i++) Comp<ClickSimpleCircuits>("circuit" + i, pivot).nomParent = "circuitSelector";
         for (int i = 1; i <= 3; i++) Comp<tk2dTextMesh>("TextFase" + i);
         Cargando();
-        Camara("cam4");
+        Comp<Camera>("cam4");
         Obj("Fons");
         Obj("Pantalla_4").AddComponent<ajustosPantalla>();
         Botons(null, "circuitSelector", "clickGestor", "continuar_pantalla", "atras_pantalla");
@@ -427,7 +422,7 @@ public class Amfitrio
         Botons(Obj("bt"), "finalGestor", "clickGestor", "continuar");
         Botons(null, "finalGestor", "clickGestor", "menu");
         foreach (string nom in new[] { "TextBt", "TextPosition", "TextTime" }) Comp<tk2dTextMesh>(nom);
-        Camara("cam4");
+        Comp<Camera>("cam4");
         Obj("Fons");
         Obj("ajustosPantallaFin").AddComponent<ajustosPantallaFin>();
         Obj("finalGestor").AddComponent<finalGestor>();
@@ -471,12 +466,12 @@ public class Amfitrio
     private void Seguidors()
     {
         camFollow segueix = Obj("camFollow").AddComponent<camFollow>();
-        segueix.cam = Camara("camera").gameObject;
+        segueix.cam = Comp<Camera>("camera").gameObject;
         segueix.objToFollow = Obj("objectiu");
         segueix.alt = 3;
         segueix.dist = 10;
         Obj("protagonista");
-        Camara("camPx").gameObject.AddComponent<camFollow_px>();
+        Comp<Camera>("camPx").gameObject.AddComponent<camFollow_px>();
         Obj("caracter_cont");
         Obj("malo").AddComponent<maloLook>();
         Comp<Animation>("ballari").gameObject.AddComponent<animSelect>();

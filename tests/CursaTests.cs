@@ -229,7 +229,6 @@ public class CursaTests : Joc
     public void FinalCursa_PerdreNoDesaIDonaElsSeusLogros()
     {
         ACursa();
-        Ordres("call carPlayer OnCollisionEnter car1");
         AcabaCursa(false, 95, 3);
         Assert.True(Comp<AudioSource>("fallar_snd").isPlaying);
         Assert.False(PlayerPrefs.HasKey("pantallesPassades"));
