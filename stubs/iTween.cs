@@ -1,7 +1,8 @@
 // A small working replacement for iTween, which no registry serves here. MoveTo, ScaleTo and RotateAdd
 // take the named axes (x, y, z) linearly, on game time, from where they are to the value (or by the
 // amount, for RotateAdd) over `time` seconds after `delay`, then send `oncomplete` to `oncompletetarget`
-// (or to the tweened object). Each tween is a component of the tweened object; Stop ends them.
+// (or to the tweened object). Each tween is a component of the tweened object; Stop ends them, and a
+// tween that starts ends the running tween of the same kind on its object.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -59,6 +60,7 @@ public class iTween : MonoBehaviour
         if (!comencat)
         {
             comencat = true;
+            foreach (iTween c in gameObject.GetComponents(typeof(iTween))) if (c != this && c.comencat && c.tipus == tipus) Destroy(c);
             inici = Valor;
             fi = tipus == "rotate" ? inici + new Vector3(Nombre(args, "x", 0), Nombre(args, "y", 0), Nombre(args, "z", 0))
                 : new Vector3(Nombre(args, "x", inici.x), Nombre(args, "y", inici.y), Nombre(args, "z", inici.z));

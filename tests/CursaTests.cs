@@ -204,10 +204,16 @@ public class CursaTests : Joc
         Assert.True(Comp<AudioSource>("bonus_snd").isPlaying);
         Assert.Contains("GA BonusCogido:0", Log);
         Assert.DoesNotContain("unlock_gas_a_fondo", Log);
-        Ordres("frames 212");
-        Assert.Equal(0, Obj("turbo").transform.localScale.x, 2);
-        Ordres("call GameManager sumaBonus");
+        Ordres("frames 116");
+        Assert.Equal(0.45, Obj("turbo").transform.localScale.x, 2);
+        // A second bonus while the bar empties: it fills again and its own emptying takes the 3.5 s.
+        Ordres("call GameManager sumaBonus", "frames 29");
+        Assert.Equal(1, Obj("turbo").transform.localScale.x, 2);
         Assert.Contains("unlock_gas_a_fondo", Log);
+        Ordres("frames 29");
+        Assert.Equal(0.857, Obj("turbo").transform.localScale.x, 2);
+        Ordres("frames 183");
+        Assert.Equal(0, Obj("turbo").transform.localScale.x, 2);
     }
 
     [Fact]
