@@ -23,4 +23,9 @@ public class ClickSimple : ClickSimplePersoBt
     {
         return ((UnityEngine.Object)((Component)this).gameObject).name;
     }
+
+    public virtual void resetClick()
+    {
+        changeGraficaFalse();
+    }
 }

@@ -6,9 +6,4 @@ public class ClickSimpleEquips : ClickSimple
 {
     public ClickSimpleEquips() {
     }
-
-    public virtual void resetClick()
-    {
-        changeGraficaFalse();
-    }
 }

@@ -12,9 +12,4 @@ public class ClickSimplePerso : ClickSimple
         string nom = ((UnityEngine.Object)((Component)this).gameObject).name;
         return System.Convert.ToDouble(nom.Substring(nom.Length - 1));
     }
-
-    public virtual void resetClick()
-    {
-        changeGraficaFalse();
-    }
 }
