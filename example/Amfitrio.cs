@@ -62,7 +62,7 @@ public class Amfitrio
             MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == metode && x.GetParameters().Length == args.Length);
             if (m == null) continue;
             object[] valors = m.GetParameters().Select((par, i) => Player.Converteix(args[i], par.ParameterType)).ToArray();
-            if (m.Invoke(c, valors) is System.Collections.IEnumerator e) ((MonoBehaviour)c).StartCoroutine(e);
+            Player.Executa(c, m, valors);
             return;
         }
         Console.WriteLine("no method " + metode + " on " + nom);

@@ -102,8 +102,7 @@ namespace UnityEngine
                 if (m == null) continue;
                 rebut = true;
                 object[] args = m.GetParameters().Length == 0 ? new object[0] : new[] { Player.Converteix(value, m.GetParameters()[0].ParameterType) };
-                object resultat = m.Invoke(c, args);
-                if (resultat is IEnumerator e && c is MonoBehaviour mb) mb.StartCoroutine(e);
+                Player.Executa(c, m, args);
             }
             if (!rebut) Debug.Log("SendMessage " + methodName + " has no receiver!");
         }
@@ -458,8 +457,13 @@ namespace UnityEngine
         private static void Invoca(Component c, string metode)
         {
             MethodInfo m = c.GetType().GetMethod(metode, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
-            object resultat = m?.Invoke(c, null);
-            if (resultat is IEnumerator e) ((MonoBehaviour)c).StartCoroutine(e);
+            if (m != null) Executa(c, m, null);
+        }
+
+        // A method that returns an IEnumerator runs on as a coroutine of its component.
+        public static void Executa(Component c, MethodInfo m, object[] args)
+        {
+            if (m.Invoke(c, args) is IEnumerator e) ((MonoBehaviour)c).StartCoroutine(e);
         }
 
         internal static void Avanca(Corrutina c)
