@@ -274,7 +274,9 @@ public class CursaTests : Joc
         Assert.False(Obj("toNextIngame_bt").active);
         Ordres("click volverJugar_bt");
         Assert.Equal("pantalla_0", Application.loadedLevelName);
-        AcabaCursa(false, 80, 2);
+        AcabaCursa(false, 59.9996, 2);
+        Assert.Equal(new[] { "0_big", "1_big", "0_big", "0_big", "0_big", "0_big", "0_big" },
+            new[] { "MinDec", "MinUni", "secDec", "secUni", "miliCent", "miliDec", "miliUni" }.Select(Sprite));
         Ordres("click volverMenu_bt");
         Assert.Equal("Menu_00", Application.loadedLevelName);
         Assert.True(Comp<AudioSource>("offGameMusic").isPlaying);
@@ -346,5 +348,8 @@ public class CursaTests : Joc
         Assert.True(Obj("ventilador").transform.eulerAngles.y > 0);
         Ordres("load pantalla_4");
         Assert.Equal("Diffuse", Comp<posaTextures>("estantBase").text1.shader.name);
+        Comp<posaTextures>("producte").text6 = new Material();
+        Ordres("call producte Start");
+        Assert.Equal("Diffuse", Comp<posaTextures>("producte").text6.shader.name);
     }
 }

@@ -150,6 +150,7 @@ public class end_control : MonoBehaviour
 	
 	public void mostrarTemps ()
 	{
+		tempsPartida = System.Math.Round(tempsPartida, 3);
 		double minuts = Mathf.Floor((float)(tempsPartida/60));
 		double sec = Mathf.Floor((float)(tempsPartida-(minuts*60)));
 		float millisegons = Mathf.Round((float)((tempsPartida-(minuts*60)-sec)*1000));

@@ -51,11 +51,11 @@ public class gestorFinalPoints : MonoBehaviour
     public virtual void gestorWinText()
     {
         string char1times;
+        if (anysCorreguts > 1200) anysCorreguts = 1200;
         char1times = Boo.Lang.Runtime.RuntimeServices.op_Addition("000", (object)anysCorreguts);
         if (anysCorreguts > 9 && anysCorreguts < 100) char1times = Boo.Lang.Runtime.RuntimeServices.op_Addition("00", (object)anysCorreguts);
         if (anysCorreguts > 99 && anysCorreguts < 1000) char1times = Boo.Lang.Runtime.RuntimeServices.op_Addition("0", (object)anysCorreguts);
         if (anysCorreguts > 999 && anysCorreguts < 10000) char1times = System.Convert.ToString(anysCorreguts);
-        if (anysCorreguts > 1200) anysCorreguts = 1200;
         textPoints = (tk2dTextMesh)(object)GameObject.Find("TextFinal").GetComponent("tk2dTextMesh");
         textPoints.text = System.Convert.ToString(char1times);
         textPoints.Commit();

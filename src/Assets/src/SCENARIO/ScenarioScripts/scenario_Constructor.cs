@@ -111,7 +111,7 @@ public class scenario_Constructor : MonoBehaviour
 				{
 					Debug.Log("ARREGLADOOOOOOOOOOO");
 					double num19 = UnityEngine.Random.Range(1, 4);
-					double num20 = UnityEngine.Random.Range(1, 2);
+					double num20 = UnityEngine.Random.Range(1, 3);
 					num17 = ((num20 != 1) ? (4 + num19) : (4 - num19));
 				}
 				Debug.Log(Convert.ToString(Convert.ToString(Convert.ToString(Convert.ToString(Convert.ToString("fila_") + j) + " posrnd ") + num17) + " numBuits ") + num16);
