@@ -34,7 +34,9 @@ public class Amfitrio
                 Crida(p[1], p[2], p.Skip(3).ToArray());
                 break;
             case "set":
-                Component c = Player.FindAny(p[1]).GetComponents(typeof(Component)).First(x => x.GetType().GetField(p[2]) != null);
+                GameObject objecte = Player.FindAny(p[1]);
+                Component c = objecte?.GetComponents(typeof(Component)).FirstOrDefault(x => x.GetType().GetField(p[2]) != null);
+                if (c == null) { Console.WriteLine(objecte == null ? "no object " + p[1] : "no field " + p[2] + " on " + p[1]); break; }
                 FieldInfo camp = c.GetType().GetField(p[2]);
                 camp.SetValue(c, Player.Converteix(string.Join(" ", p.Skip(3)), camp.FieldType));
                 break;
@@ -57,6 +59,7 @@ public class Amfitrio
     private void Crida(string nom, string metode, string[] args)
     {
         GameObject go = Player.FindAny(nom);
+        if (go == null) { Console.WriteLine("no object " + nom); return; }
         foreach (Component c in go.GetComponents(typeof(Component)))
         {
             MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == metode && x.GetParameters().Length == args.Length);

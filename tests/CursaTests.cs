@@ -15,6 +15,8 @@ public class CursaTests : Joc
         Assert.Equal(1, Main.getPartitsPassats());
         Assert.NotNull(GameObject.Find("Sounds"));
         Assert.NotNull(GameObject.Find("Controller"));
+        Ordres("call nadie Start", "set nadie pos 1", "set Controller nocamp 1");
+        Assert.Contains("no object nadie\nno object nadie\nno field nocamp on Controller", Log.Replace("\r", ""));
     }
 
     [Fact]
