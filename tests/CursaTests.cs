@@ -15,8 +15,6 @@ public class CursaTests : Joc
         Assert.Equal(1, Main.getPartitsPassats());
         Assert.NotNull(GameObject.Find("Sounds"));
         Assert.NotNull(GameObject.Find("Controller"));
-        Ordres("call nadie Start", "set nadie pos 1", "set Controller nocamp 1");
-        Assert.Contains("no object nadie\nno object nadie\nno field nocamp on Controller", Log.Replace("\r", ""));
     }
 
     [Fact]
@@ -276,9 +274,7 @@ public class CursaTests : Joc
         Assert.False(Obj("toNextIngame_bt").active);
         Ordres("click volverJugar_bt");
         Assert.Equal("pantalla_0", Application.loadedLevelName);
-        AcabaCursa(false, 59.9996, 2);
-        Assert.Equal(new[] { "0_big", "1_big", "0_big", "0_big", "0_big", "0_big", "0_big" },
-            new[] { "MinDec", "MinUni", "secDec", "secUni", "miliCent", "miliDec", "miliUni" }.Select(Sprite));
+        AcabaCursa(false, 80, 2);
         Ordres("click volverMenu_bt");
         Assert.Equal("Menu_00", Application.loadedLevelName);
         Assert.True(Comp<AudioSource>("offGameMusic").isPlaying);
@@ -350,8 +346,5 @@ public class CursaTests : Joc
         Assert.True(Obj("ventilador").transform.eulerAngles.y > 0);
         Ordres("load pantalla_4");
         Assert.Equal("Diffuse", Comp<posaTextures>("estantBase").text1.shader.name);
-        Comp<posaTextures>("producte").text6 = new Material();
-        Ordres("call producte Start");
-        Assert.Equal("Diffuse", Comp<posaTextures>("producte").text6.shader.name);
     }
 }

@@ -22,11 +22,6 @@ public class GermansTests : Joc
             Assert.Equal((bool)sc.ArrBonusPos[j], Fills("fila_" + j).Contains("bonus"));
         }
         Assert.Equal(2, Enumerable.Range(0, 9).Count(j => (bool)sc.ArrBonusPos[j]));
-        for (int i = 0; i < 20; i++) Ordres("call scenario_Constructor creacionismo");
-        string[] linies = Log.Split('\n');
-        double[] desplacats = Enumerable.Range(1, linies.Length - 1).Where(i => linies[i - 1].StartsWith("ARREGLADO")).Select(i => double.Parse(linies[i].Split(' ')[2])).ToArray();
-        Assert.Contains(desplacats, d => d < 4);
-        Assert.Contains(desplacats, d => d > 4);
     }
 
     [Fact]

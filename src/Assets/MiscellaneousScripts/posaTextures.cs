@@ -35,16 +35,7 @@ public class posaTextures : MonoBehaviour
 			text4.shader = Shader.Find("Diffuse");
 			if (text5 != null)
 			text5.shader = Shader.Find("Diffuse");
-			if (text6 != null)
-			text6.shader = Shader.Find("Diffuse");
-			if (text7 != null)
-			text7.shader = Shader.Find("Diffuse");
-			if (text8 != null)
-			text8.shader = Shader.Find("Diffuse");
-			if (text9 != null)
-			text9.shader = Shader.Find("Diffuse");
-			if (text10 != null)
-			text10.shader = Shader.Find("Diffuse");
+			foreach (Material text in new Material[]{ text6, text7, text8, text9, text10 }) if (text != null) text.shader = Shader.Find("Diffuse");
 		}
 		else
 		{
@@ -58,16 +49,7 @@ public class posaTextures : MonoBehaviour
 			text4.shader = Shader.Find("Unlit/Texture");
 			if (text5 != null)
 			text5.shader = Shader.Find("Unlit/Texture");
-			if (text6 != null)
-			text6.shader = Shader.Find("Unlit/Texture");
-			if (text7 != null)
-			text7.shader = Shader.Find("Unlit/Texture");
-			if (text8 != null)
-			text8.shader = Shader.Find("Unlit/Texture");
-			if (text9 != null)
-			text9.shader = Shader.Find("Unlit/Texture");
-			if (text10 != null)
-			text10.shader = Shader.Find("Unlit/Texture");
+			foreach (Material text in new Material[]{ text6, text7, text8, text9, text10 }) if (text != null) text.shader = Shader.Find("Unlit/Texture");
 		}
 		obj = gameObject;
 		GameObject parent = (obj.transform.parent).gameObject;
