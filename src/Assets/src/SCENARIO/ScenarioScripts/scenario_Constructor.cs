@@ -83,190 +83,165 @@ public class scenario_Constructor : MonoBehaviour
 	public virtual void creacionismo()
 	{
 		rndBonus();
-		GameObject gameObject = GameObject.Find("scenario");
-		GameObject gameObject2 = null;
-		gameObject2 = (GameObject)UnityEngine.Object.Instantiate(finEstadio);
-		double num2 = ampladaTrams * (numTerres - 1) + ampladaTrams / 2 + 99.5f;
-		Vector3 position = gameObject2.transform.position;
-		position.z = (float)num2;
-		gameObject2.transform.position = position;
-		gameObject2.transform.parent = gameObject.transform;
+		GameObject scenario = GameObject.Find("scenario");
+		GameObject estadi = (GameObject)UnityEngine.Object.Instantiate(finEstadio);
+		Vector3 position = estadi.transform.position;
+		position.z = (float)(ampladaTrams * (numTerres - 1) + ampladaTrams / 2 + 99.5f);
+		estadi.transform.position = position;
+		estadi.transform.parent = scenario.transform;
 		for (int i = 0; i < numTerres; i++)
 		{
-			GameObject gameObject3 = null;
-			GameObject gameObject4 = new GameObject();
-			gameObject4.transform.name = Convert.ToString("modul") + i;
-			gameObject3 = (GameObject)UnityEngine.Object.Instantiate(terra_pb);
-			gameObject3.transform.name = "terra";
-			gameObject3.transform.parent = gameObject4.transform;
-			double num15 = default(double);
+			GameObject modul = new GameObject();
+			modul.transform.name = "modul" + i;
+			GameObject terra = (GameObject)UnityEngine.Object.Instantiate(terra_pb);
+			terra.transform.name = "terra";
+			terra.transform.parent = modul.transform;
+			double fiForats = default(double);
 			for (int j = 0; j < obstaclesXterra; j++)
 			{
-				GameObject gameObject5 = new GameObject();
-				GameObject gameObject6 = new GameObject();
-				double num16 = UnityEngine.Random.Range(1, (int)maximForatsFila);
-				double num17 = UnityEngine.Random.Range(0, (int)(numObjsFila - 1));
-				Array array = new Array();
-				if (num17 == 4 && num16 == 1)
+				GameObject fila = new GameObject();
+				GameObject contMoure = new GameObject();
+				double numBuits = UnityEngine.Random.Range(1, (int)maximForatsFila);
+				double posRnd = UnityEngine.Random.Range(0, (int)(numObjsFila - 1));
+				Array arrObjsFila = new Array();
+				if (posRnd == 4 && numBuits == 1)
 				{
 					Debug.Log("ARREGLADOOOOOOOOOOO");
-					double num19 = UnityEngine.Random.Range(1, 4);
-					double num20 = UnityEngine.Random.Range(1, 3);
-					num17 = ((num20 != 1) ? (4 + num19) : (4 - num19));
+					double desplacament = UnityEngine.Random.Range(1, 4);
+					double costat = UnityEngine.Random.Range(1, 3);
+					posRnd = ((costat != 1) ? (4 + desplacament) : (4 - desplacament));
 				}
-				Debug.Log(Convert.ToString(Convert.ToString(Convert.ToString(Convert.ToString(Convert.ToString("fila_") + j) + " posrnd ") + num17) + " numBuits ") + num16);
-				GameObject gameObject7 = null;
-				gameObject7 = (GameObject)UnityEngine.Object.Instantiate(finzona);
-				gameObject7.transform.name = "finZona";
-				double num21 = espaiEntreMalos * numObjsFila + 80;
-				Vector3 localScale = gameObject7.transform.localScale;
-				localScale.x = (float)num21;
-				gameObject7.transform.localScale = localScale;
-				double num22 = (double)(-(ampladaTrams / 2)) + separacio + (double)j * separacio + 35;
-				Vector3 position2 = gameObject7.transform.position;
-				position2.z = (float)num22;
-				gameObject7.transform.position = position2;
-				int x = 0;
-				Vector3 position2b = gameObject7.transform.position;
-				position2b.x = x;
-				gameObject7.transform.position = position2b;
-				GameObject gameObject8 = null;
-				gameObject8 = (GameObject)UnityEngine.Object.Instantiate(iniciozona);
-				gameObject8.transform.name = "iniciozona";
-				double num23 = espaiEntreMalos * numObjsFila + 80;
-				Vector3 localScale2 = gameObject8.transform.localScale;
-				localScale2.x = (float)num23;
-				gameObject8.transform.localScale = localScale2;
-				double num24 = (double)(-(ampladaTrams / 2)) + separacio + (double)j * separacio - separacio + 45;
-				Vector3 position3 = gameObject8.transform.position;
-				position3.z = (float)num24;
-				gameObject8.transform.position = position3;
-				int x2 = 0;
-				Vector3 position3b = gameObject8.transform.position;
-				position3b.x = x2;
-				gameObject8.transform.position = position3b;
-				num15 = num17 + num16;
+				Debug.Log("fila_" + j + " posrnd " + posRnd + " numBuits " + numBuits);
+				GameObject finZona = (GameObject)UnityEngine.Object.Instantiate(finzona);
+				finZona.transform.name = "finZona";
+				Vector3 localScale = finZona.transform.localScale;
+				localScale.x = (float)(espaiEntreMalos * numObjsFila + 80);
+				finZona.transform.localScale = localScale;
+				Vector3 position2 = finZona.transform.position;
+				position2.z = (float)(-(ampladaTrams / 2) + separacio + j * separacio + 35);
+				finZona.transform.position = position2;
+				Vector3 position2b = finZona.transform.position;
+				position2b.x = 0;
+				finZona.transform.position = position2b;
+				GameObject inicioZona = (GameObject)UnityEngine.Object.Instantiate(iniciozona);
+				inicioZona.transform.name = "iniciozona";
+				Vector3 localScale2 = inicioZona.transform.localScale;
+				localScale2.x = (float)(espaiEntreMalos * numObjsFila + 80);
+				inicioZona.transform.localScale = localScale2;
+				Vector3 position3 = inicioZona.transform.position;
+				position3.z = (float)(-(ampladaTrams / 2) + separacio + j * separacio - separacio + 45);
+				inicioZona.transform.position = position3;
+				Vector3 position3b = inicioZona.transform.position;
+				position3b.x = 0;
+				inicioZona.transform.position = position3b;
+				fiForats = posRnd + numBuits;
 				if (RuntimeServices.ToBool(ArrBonusPos[j]))
 				{
-					GameObject gameObject9 = null;
-					gameObject9 = (GameObject)UnityEngine.Object.Instantiate(bonus_pb);
-					double num25 = (double)(-(ampladaTrams / 2)) + separacio + (double)j * separacio - UnityEngine.Random.Range(0, 90);
-					Vector3 position4 = gameObject9.transform.position;
-					position4.z = (float)num25;
-					gameObject9.transform.position = position4;
-					gameObject9.transform.name = "bonus";
-					int x3 = UnityEngine.Random.Range(-20, 20);
-					Vector3 position4b = gameObject9.transform.position;
-					position4b.x = x3;
-					gameObject9.transform.position = position4b;
-					gameObject9.transform.parent = gameObject5.transform;
+					GameObject bonus = (GameObject)UnityEngine.Object.Instantiate(bonus_pb);
+					Vector3 position4 = bonus.transform.position;
+					position4.z = (float)(-(ampladaTrams / 2) + separacio + j * separacio - UnityEngine.Random.Range(0, 90));
+					bonus.transform.position = position4;
+					bonus.transform.name = "bonus";
+					Vector3 position4b = bonus.transform.position;
+					position4b.x = UnityEngine.Random.Range(-20, 20);
+					bonus.transform.position = position4b;
+					bonus.transform.parent = fila.transform;
 				}
 				for (int k = 0; k < numObjsFila; k++)
 				{
-					if (num15 >= numObjsFila)
+					if (fiForats >= numObjsFila)
 					{
-						double num26 = num15 - numObjsFila;
-						array[k] = calculForats(num26, k, num17, num16);
+						double espaisEsquerre = fiForats - numObjsFila;
+						arrObjsFila[k] = calculForats(espaisEsquerre, k, posRnd, numBuits);
 					}
 					else
 					{
-						if (!(k >= num17))
+						if (!(k >= posRnd))
 						{
-							array[k] = true;
+							arrObjsFila[k] = true;
 						}
-						if (!(k < num17) && !(k >= num15))
+						if (!(k < posRnd) && !(k >= fiForats))
 						{
-							array[k] = false;
+							arrObjsFila[k] = false;
 						}
-						if (!(k < num15))
+						if (!(k < fiForats))
 						{
-							array[k] = true;
+							arrObjsFila[k] = true;
 						}
 					}
 				}
 				for (int l = 0; l < numObjsFila; l++)
 				{
-					GameObject gameObject10 = null;
-					if (RuntimeServices.EqualityOperator(array[l], false) && l != 4)
+					GameObject obstacle = null;
+					if (RuntimeServices.EqualityOperator(arrObjsFila[l], false) && l != 4)
 					{
-						gameObject10 = (GameObject)UnityEngine.Object.Instantiate(obstaclesBuits_pb);
-						gameObject10.transform.name = "paretBuida";
-						Transform transform = null;
-						Transform transform2 = null;
-						transform2 = gameObject10.transform.FindChild("rotar_col_dreta");
-						transform = gameObject10.transform.FindChild("rotar_col_esq");
-						double num5 = espaiEntreMalos;
-						Vector3 localPosition2 = transform2.transform.localPosition;
-						localPosition2.x = (float)num5;
-						transform2.transform.localPosition = localPosition2;
-						double num6 = 0.0 - espaiEntreMalos;
-						Vector3 localPosition4 = transform.transform.localPosition;
-						localPosition4.x = (float)num6;
-						transform.transform.localPosition = localPosition4;
-						double num7 = (double)(-(ampladaTrams / 2)) + separacio + (double)j * separacio + 15;
-						Vector3 position5 = gameObject10.transform.position;
-						position5.z = (float)num7;
-						gameObject10.transform.position = position5;
+						obstacle = (GameObject)UnityEngine.Object.Instantiate(obstaclesBuits_pb);
+						obstacle.transform.name = "paretBuida";
+						Transform colDreta = obstacle.transform.FindChild("rotar_col_dreta");
+						Transform colEsq = obstacle.transform.FindChild("rotar_col_esq");
+						Vector3 localPosition2 = colDreta.transform.localPosition;
+						localPosition2.x = (float)espaiEntreMalos;
+						colDreta.transform.localPosition = localPosition2;
+						Vector3 localPosition4 = colEsq.transform.localPosition;
+						localPosition4.x = (float)(0.0 - espaiEntreMalos);
+						colEsq.transform.localPosition = localPosition4;
+						Vector3 position5 = obstacle.transform.position;
+						position5.z = (float)(-(ampladaTrams / 2) + separacio + j * separacio + 15);
+						obstacle.transform.position = position5;
 					}
 					else
 					{
-						double num3 = UnityEngine.Random.Range(1, 30);
-						double num4 = Mathf.Round(UnityEngine.Random.Range(0, 4));
-						double num8 = Mathf.Round(UnityEngine.Random.Range(0, 4));
-						gameObject10 = (GameObject)UnityEngine.Object.Instantiate(obstacles_pb);
-						gameObject10.transform.name = "malo";
-						Transform transform3 = null;
-						transform3 = gameObject10.transform.FindChild("Badplayer");
-						GameObject gameObject11 = null;
-						gameObject11 = transform3.transform.FindChild("player").gameObject;
-						gameObject11.renderer.material.color = (Color)arrayColors[(int)num4];
-						Material material = gameObject11.renderer.material;
-						object obj = arrayTatoos[(int)num8];
+						double desfaseZ = UnityEngine.Random.Range(1, 30);
+						double numColor = Mathf.Round(UnityEngine.Random.Range(0, 4));
+						double numTatoo = Mathf.Round(UnityEngine.Random.Range(0, 4));
+						obstacle = (GameObject)UnityEngine.Object.Instantiate(obstacles_pb);
+						obstacle.transform.name = "malo";
+						Transform badplayer = obstacle.transform.FindChild("Badplayer");
+						GameObject player = badplayer.transform.FindChild("player").gameObject;
+						player.renderer.material.color = (Color)arrayColors[(int)numColor];
+						Material material = player.renderer.material;
+						object obj = arrayTatoos[(int)numTatoo];
 						if (!(obj is Texture))
 						{
 							obj = RuntimeServices.Coerce(obj, typeof(Texture));
 						}
 						material.mainTexture = (Texture)obj;
-						double num9 = (double)(-(ampladaTrams / 2)) + separacio + (double)j * separacio + num3;
-						Vector3 position6 = gameObject10.transform.position;
-						position6.z = (float)num9;
-						gameObject10.transform.position = position6;
+						Vector3 position6 = obstacle.transform.position;
+						position6.z = (float)(-(ampladaTrams / 2) + separacio + j * separacio + desfaseZ);
+						obstacle.transform.position = position6;
 					}
-					double num10 = 0.0 - Mathf.Round((float)(numObjsFila / 2)) * espaiEntreMalos + (double)l * espaiEntreMalos;
-					Vector3 position7 = gameObject10.transform.position;
-					position7.x = (float)num10;
-					gameObject10.transform.position = position7;
-					float y = -2.2f;
-					Vector3 position8 = gameObject10.transform.position;
-					position8.y = y;
-					gameObject10.transform.position = position8;
-					gameObject10.transform.parent = gameObject6.transform;
-					gameObject7.transform.parent = gameObject6.transform;
-					gameObject8.transform.parent = gameObject6.transform;
-					gameObject6.transform.name = Convert.ToString("contMoure_") + j;
-					gameObject6.transform.parent = gameObject5.transform;
-					gameObject5.transform.name = Convert.ToString("fila_") + j;
-					gameObject5.transform.parent = gameObject4.transform;
-					gameObject4.transform.parent = gameObject.transform;
+					Vector3 position7 = obstacle.transform.position;
+					position7.x = (float)(0.0 - Mathf.Round((float)(numObjsFila / 2)) * espaiEntreMalos + l * espaiEntreMalos);
+					obstacle.transform.position = position7;
+					Vector3 position8 = obstacle.transform.position;
+					position8.y = -2.2f;
+					obstacle.transform.position = position8;
+					obstacle.transform.parent = contMoure.transform;
+					finZona.transform.parent = contMoure.transform;
+					inicioZona.transform.parent = contMoure.transform;
+					contMoure.transform.name = "contMoure_" + j;
+					contMoure.transform.parent = fila.transform;
+					fila.transform.name = "fila_" + j;
+					fila.transform.parent = modul.transform;
+					modul.transform.parent = scenario.transform;
 				}
 			}
-			double num27 = (double)i * ampladaTrams;
-			Vector3 localPosition9 = gameObject4.transform.localPosition;
-			localPosition9.z = (float)num27;
-			gameObject4.transform.localPosition = localPosition9;
+			Vector3 localPosition9 = modul.transform.localPosition;
+			localPosition9.z = (float)(i * ampladaTrams);
+			modul.transform.localPosition = localPosition9;
 		}
 	}
 
 	public virtual bool calculForats(double espaisEsquerre, double n, double pos, double buits)
 	{
 		bool result = default(bool);
-		double num = numObjsFila - buits;
-		double num2 = num + espaisEsquerre;
+		double parets = numObjsFila - buits;
+		double fiParets = parets + espaisEsquerre;
 		if (!(n > espaisEsquerre))
 		{
 			result = false;
 		}
-		else if (n > espaisEsquerre && n <= num2)
+		else if (n > espaisEsquerre && n <= fiParets)
 		{
 			result = true;
 		}
@@ -281,21 +256,21 @@ public class scenario_Constructor : MonoBehaviour
 	{
 		arrRnd = new Array();
 		ArrBonusPos = new Array();
-		Debug.Log(Convert.ToString(" RANDOM BONUS ") + numBonusZona);
+		Debug.Log(" RANDOM BONUS " + numBonusZona);
 		for (int i = 0; i < numBonusZona; i++)
 		{
-			double num = default(double);
+			double posBonus = default(double);
 			while (true)
 			{
-				num = UnityEngine.Random.Range(1, (int)obstaclesXterra);
-				if (!comprovaNum(arrRnd, num))
+				posBonus = UnityEngine.Random.Range(1, (int)obstaclesXterra);
+				if (!comprovaNum(arrRnd, posBonus))
 				{
 					break;
 				}
 			}
-			arrRnd.push(num);
+			arrRnd.push(posBonus);
 		}
-		Debug.Log(Convert.ToString(" arrRnd ") + arrRnd);
+		Debug.Log(" arrRnd " + arrRnd);
 		for (int j = 0; j < obstaclesXterra; j++)
 		{
 			ArrBonusPos[j] = false;
