@@ -70,10 +70,10 @@ public class gestioReponedors : MonoBehaviour
 		arrayTexs = new Array();
 		for (int i = 0; i < totalTexturesEscollibles; i++)
 		{
-			arrayTexs.Push((object)false);
+			arrayTexs.Push(false);
 		}
 		texturaPlayer = numTexture;
-		arrayTexs[(int)(double)texturaPlayer] = (object)true;
+		arrayTexs[(int)texturaPlayer] = true;
 		creaRivals(car1);
 		creaRivals(car2);
 		creaRivals(car3);
@@ -81,37 +81,37 @@ public class gestioReponedors : MonoBehaviour
 
 	public virtual void creaRivals(GameObject obj)
 	{
-		GameObject gameObject = null;
-		double num = (double)Random.Range(0, 2);
-		GameObject gameObject2 = ((Component)obj.transform.Find("anticReponedor")).gameObject;
-		if ((double)num == 1.0)
+		GameObject nouReponedor = null;
+		double sexe = Random.Range(0, 2);
+		GameObject anticReponedor = obj.transform.Find("anticReponedor").gameObject;
+		if (sexe == 1.0)
 		{
-			gameObject = (GameObject)(object)Object.Instantiate((Object)reponedor_obj);
+			nouReponedor = (GameObject)Object.Instantiate(reponedor_obj);
 		}
 		else
 		{
-			gameObject = (GameObject)(object)Object.Instantiate((Object)reponedora_obj);
+			nouReponedor = (GameObject)Object.Instantiate(reponedora_obj);
 		}
-		gameObject.transform.position = gameObject2.transform.position;
-		gameObject.transform.rotation = gameObject2.transform.rotation;
-		obj.SendMessage("canviPersoObj", (object)gameObject);
-		gameControlObj.SendMessage("substituirCar", (object)gameObject);
-		Object.Destroy((Object)gameObject2);
-		gameObject.transform.parent = obj.transform;
-		assignemTexture(gameObject, num);
+		nouReponedor.transform.position = anticReponedor.transform.position;
+		nouReponedor.transform.rotation = anticReponedor.transform.rotation;
+		obj.SendMessage("canviPersoObj", nouReponedor);
+		gameControlObj.SendMessage("substituirCar", nouReponedor);
+		Object.Destroy(anticReponedor);
+		nouReponedor.transform.parent = obj.transform;
+		assignemTexture(nouReponedor, sexe);
 	}
 
 	public virtual void assignemTexture(GameObject oj, double nSexe)
 	{
-		Debug.Log((object)"assignemTexture");
-		Debug.Log((object)RuntimeServices.op_Addition("arrayTexs  ", arrayTexs));
+		Debug.Log("assignemTexture");
+		Debug.Log(RuntimeServices.op_Addition("arrayTexs  ", arrayTexs));
 		for (int i = 0; i < totalTexturesEscollibles; i++)
 		{
-			if (RuntimeServices.EqualityOperator((object)arrayTexs[i], (object)false))
+			if (RuntimeServices.EqualityOperator(arrayTexs[i], false))
 			{
-				arrayTexs[i] = (object)true;
-				Debug.Log((object)RuntimeServices.op_Addition("SHIT", (object)i));
-				agafemMaterial((double)i, oj, nSexe);
+				arrayTexs[i] = true;
+				Debug.Log(RuntimeServices.op_Addition("SHIT", i));
+				agafemMaterial(i, oj, nSexe);
 				break;
 			}
 		}
@@ -120,74 +120,74 @@ public class gestioReponedors : MonoBehaviour
 	public virtual void agafemMaterial(double n, GameObject oj, double numSexe)
 	{
 		countCar++;
-		GameObject gameObject = ((Component)oj.transform.Find("carrito_renderer")).gameObject;
-		GameObject gameObject2 = ((Component)oj.transform.Find("reponedor_renderer")).gameObject;
-		GameObject gameObject3 = ((Component)oj.transform.parent).gameObject;
-		GameObject gameObject4 = GameObject.Find(RuntimeServices.op_Addition("carrito_001_", countCar)).gameObject;
-		GameObject gameObject5 = GameObject.Find(RuntimeServices.op_Addition("carrito_002_", countCar)).gameObject;
-		GameObject gameObject6 = GameObject.Find(RuntimeServices.op_Addition("carrito_003_", countCar)).gameObject;
-		GameObject gameObject7 = GameObject.Find(RuntimeServices.op_Addition("carrito_004_", countCar)).gameObject;
+		GameObject carrito = oj.transform.Find("carrito_renderer").gameObject;
+		GameObject reponedor = oj.transform.Find("reponedor_renderer").gameObject;
+		GameObject cotxe = oj.transform.parent.gameObject;
+		GameObject roda1 = GameObject.Find(RuntimeServices.op_Addition("carrito_001_", countCar));
+		GameObject roda2 = GameObject.Find(RuntimeServices.op_Addition("carrito_002_", countCar));
+		GameObject roda3 = GameObject.Find(RuntimeServices.op_Addition("carrito_003_", countCar));
+		GameObject roda4 = GameObject.Find(RuntimeServices.op_Addition("carrito_004_", countCar));
 		switch ((int)n)
 		{
 		case 0:
 			if (numSexe == 1.0)
 			{
-				gameObject2.renderer.material = textRepo0;
+				reponedor.renderer.material = textRepo0;
 			}
 			else
 			{
-				gameObject2.renderer.material = textRepa0;
+				reponedor.renderer.material = textRepa0;
 			}
-			gameObject.renderer.material = textCarro0;
-			gameObject4.renderer.material = textCarro0;
-			gameObject5.renderer.material = textCarro0;
-			gameObject6.renderer.material = textCarro0;
-			gameObject7.renderer.material = textCarro0;
+			carrito.renderer.material = textCarro0;
+			roda1.renderer.material = textCarro0;
+			roda2.renderer.material = textCarro0;
+			roda3.renderer.material = textCarro0;
+			roda4.renderer.material = textCarro0;
 			break;
 		case 1:
 			if (numSexe == 1.0)
 			{
-				gameObject2.renderer.material = textRepo1;
+				reponedor.renderer.material = textRepo1;
 			}
 			else
 			{
-				gameObject2.renderer.material = textRepa1;
+				reponedor.renderer.material = textRepa1;
 			}
-			gameObject.renderer.material = textCarro1;
-			gameObject4.renderer.material = textCarro1;
-			gameObject5.renderer.material = textCarro1;
-			gameObject6.renderer.material = textCarro1;
-			gameObject7.renderer.material = textCarro1;
+			carrito.renderer.material = textCarro1;
+			roda1.renderer.material = textCarro1;
+			roda2.renderer.material = textCarro1;
+			roda3.renderer.material = textCarro1;
+			roda4.renderer.material = textCarro1;
 			break;
 		case 2:
 			if (numSexe == 1.0)
 			{
-				gameObject2.renderer.material = textRepo2;
+				reponedor.renderer.material = textRepo2;
 			}
 			else
 			{
-				gameObject2.renderer.material = textRepa2;
+				reponedor.renderer.material = textRepa2;
 			}
-			gameObject.renderer.material = textCarro2;
-			gameObject4.renderer.material = textCarro2;
-			gameObject5.renderer.material = textCarro2;
-			gameObject6.renderer.material = textCarro2;
-			gameObject7.renderer.material = textCarro2;
+			carrito.renderer.material = textCarro2;
+			roda1.renderer.material = textCarro2;
+			roda2.renderer.material = textCarro2;
+			roda3.renderer.material = textCarro2;
+			roda4.renderer.material = textCarro2;
 			break;
 		case 3:
 			if (numSexe == 1.0)
 			{
-				gameObject2.renderer.material = textRepo3;
+				reponedor.renderer.material = textRepo3;
 			}
 			else
 			{
-				gameObject2.renderer.material = textRepa3;
+				reponedor.renderer.material = textRepa3;
 			}
-			gameObject.renderer.material = textCarro3;
-			gameObject4.renderer.material = textCarro3;
-			gameObject5.renderer.material = textCarro3;
-			gameObject6.renderer.material = textCarro3;
-			gameObject7.renderer.material = textCarro3;
+			carrito.renderer.material = textCarro3;
+			roda1.renderer.material = textCarro3;
+			roda2.renderer.material = textCarro3;
+			roda3.renderer.material = textCarro3;
+			roda4.renderer.material = textCarro3;
 			break;
 		}
 	}
