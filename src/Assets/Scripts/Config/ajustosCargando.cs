@@ -21,14 +21,10 @@ public class ajustosCargando : MonoBehaviour
 
     public virtual void setMides(float W_, float H_)
     {
-        float ___W_;
-        ___W_ = default(float);
-        float ___H_;
-        ___H_ = default(float);
         FonsPantalla = GameObject.Find("cargando_fondo");
-        ___W_ = W_ / H_ - 0.2f;
-        ___H_ = H_ / W_ + 0.5f;
-        FonsPantalla.transform.localScale = new Vector3(___W_, ___H_, (float)0);
+        float escalaW = W_ / H_ - 0.2f;
+        float escalaH = H_ / W_ + 0.5f;
+        FonsPantalla.transform.localScale = new Vector3(escalaW, escalaH, 0);
     }
 
     public virtual void cargandoTrue()

@@ -29,12 +29,8 @@ public class ajustosPantalla0 : MonoBehaviour
         cam = GameObject.Find("cam").camera;
         W_ = cam.pixelWidth * (cam.orthographicSize / cam.pixelHeight);
         H_ = cam.orthographicSize;
-        float ___W_;
-        ___W_ = default(float);
-        float ___H_;
-        ___H_ = default(float);
-        ___W_ = W_ / H_ - 0.2f;
-        ___H_ = H_ / W_ + 0.5f;
-        FonsMenu.transform.localScale = new Vector3(___W_, ___H_, (float)0);
+        float escalaW = W_ / H_ - 0.2f;
+        float escalaH = H_ / W_ + 0.5f;
+        FonsMenu.transform.localScale = new Vector3(escalaW, escalaH, 0);
     }
 }
