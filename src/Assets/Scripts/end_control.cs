@@ -34,7 +34,7 @@ public class end_control : MonoBehaviour
 	public tk2dSprite secUniTemps;
 	public tk2dSprite miliUni;
 	public tk2dSprite miliDec;
-	public object miliCenttk2dSprite;
+	public tk2dSprite miliCent;
 	
 	public tk2dSprite sprFin;
 	
@@ -66,7 +66,7 @@ public class end_control : MonoBehaviour
 		tempsPartida = ((MainControl)Main_.GetComponent(typeof(MainControl))).getTempsPartida();
 		posicio = ((MainControl)Main_.GetComponent(typeof(MainControl))).getPosicioFinal();
 		Debug.Log(tempsPartida);
-		GameObject raycontinuar_bt;
+		GameObject cartelaWinner;
 		GameObject cartela;
 		
 		//Situacions
@@ -90,16 +90,15 @@ public class end_control : MonoBehaviour
 		else if (partidaGuanyada == true && jocPassat == false)
 		{
 			continuar_bt = GameObject.Find("toNextIngame_bt");
-			raycontinuar_bt = GameObject.Find("cartela_Winner");
-			raycontinuar_bt.transform.active = false;
+			cartelaWinner = GameObject.Find("cartela_Winner");
+			cartelaWinner.transform.active = false;
 			cartela = GameObject.Find("cartela_cont");
-			GameObject Cartela = GameObject.Find("cartela_pivot");
+			GameObject cartelaPivot = GameObject.Find("cartela_pivot");
 			
-			Vector3 aa = Cartela.transform.position;
+			Vector3 posCartela = cartelaPivot.transform.position;
 			
-			float hj = Cartela.transform.position.x + 100;
-			aa.x = hj;
-			Cartela.transform.position = aa;
+			posCartela.x = cartelaPivot.transform.position.x + 100;
+			cartelaPivot.transform.position = posCartela;
 			
 			
 			
@@ -108,11 +107,10 @@ public class end_control : MonoBehaviour
 			volverJugar_bt.transform.active = false;
 			volverMenu_bt.transform.active = true;
 			
-			var aah = volverMenu_bt.transform.position;
+			Vector3 posMenu = volverMenu_bt.transform.position;
 			
-			float dj = -150;
-			aah.x = dj;
-			volverMenu_bt.transform.position = aah;
+			posMenu.x = -150;
+			volverMenu_bt.transform.position = posMenu;
 			Debug.Log("PANT INTERMITJA");
 			
 			sprFin = (tk2dSprite)GameObject.Find("spr_fin").GetComponent("tk2dSprite");
@@ -126,8 +124,8 @@ public class end_control : MonoBehaviour
 		}
 		else//pantalla punteu
 		{
-			raycontinuar_bt = GameObject.Find("cartela_Winner");
-			raycontinuar_bt.transform.active = false;
+			cartelaWinner = GameObject.Find("cartela_Winner");
+			cartelaWinner.transform.active = false;
 			continuar_bt.transform.active = false;
 			volverJugar_bt.transform.active = true;
 			volverMenu_bt.transform.active = true;
@@ -166,7 +164,7 @@ public class end_control : MonoBehaviour
 		double uniSec;
 		float decSeci;
 		double uniMin;
-		float unMini;
+		float decMini;
 		
 		//decenas segundos
 		if (sec < 10)
@@ -195,12 +193,12 @@ public class end_control : MonoBehaviour
 		
 		if (minuts >= 10 && minuts < 99)
 		{ 
-			unMini = Mathf.Floor((float)(minuts/10));
-			uniMin = minuts - (unMini*10);
+			decMini = Mathf.Floor((float)(minuts/10));
+			uniMin = minuts - (decMini*10);
 			
-			Debug.Log("decMin "+unMini+" uniMin "+uniMin);
+			Debug.Log("decMin "+decMini+" uniMin "+uniMin);
 			
-			minDecTemps.spriteId = minDecTemps.GetSpriteIdByName(unMini+"_big");
+			minDecTemps.spriteId = minDecTemps.GetSpriteIdByName(decMini+"_big");
 			minUniTemps.spriteId = minUniTemps.GetSpriteIdByName(uniMin+"_big");
 		}
 		
