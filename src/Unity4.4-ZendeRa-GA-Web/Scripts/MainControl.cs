@@ -513,7 +513,7 @@ public partial class MainControl : MonoBehaviour
     {
         return this.posicioFinal;
     }
-    public virtual void persoSexeSeleciconat(System.Double n)
+    public virtual void persoSexeSeleccionat(System.Double n)
     {
         this.personatgeEscollit = n;
     }

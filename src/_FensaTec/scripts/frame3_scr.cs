@@ -8,7 +8,7 @@ using UnityScript.Lang;
 [Serializable]
 public class frame3_scr : MonoBehaviour
 {
-	public GameObject frame2;
+	public GameObject frame3;
 
 	public GameObject perso;
 
@@ -26,7 +26,7 @@ public class frame3_scr : MonoBehaviour
 
 	public virtual void Start()
 	{
-		frame2 = GameObject.Find("frame3");
+		frame3 = GameObject.Find("frame3");
 		perso = GameObject.Find("perso_fr3");
 		malosObj = GameObject.Find("malos3_cont");
 		malo1Obj = GameObject.Find("malo1");

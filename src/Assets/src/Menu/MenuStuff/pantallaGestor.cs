@@ -31,8 +31,8 @@ public class pantallaGestor : MonoBehaviour
 		{
 			if (!(i < PantallesJugables))
 			{
-				GameObject gameObject = GameObject.Find(Convert.ToString("pantalla") + i).gameObject;
-				((ClickSimplePants)gameObject.GetComponent(typeof(ClickSimplePants))).changeToInactiu();
+				GameObject pantalla = GameObject.Find("pantalla" + i);
+				((ClickSimplePants)pantalla.GetComponent(typeof(ClickSimplePants))).changeToInactiu();
 			}
 		}
 	}
@@ -41,23 +41,22 @@ public class pantallaGestor : MonoBehaviour
 	{
 		((MainControl)MainObj.GetComponent(typeof(MainControl))).setPantallaActual(PantallesJugables - 1);
 		gestioPantallesJugables();
-		GameObject gameObject = GameObject.Find(Convert.ToString("pantalla") + (PantallesJugables - 1));
-		((ClickSimplePants)gameObject.GetComponent(typeof(ClickSimplePants))).changeGraficaTrue();
+		GameObject escollida = GameObject.Find("pantalla" + (PantallesJugables - 1));
+		((ClickSimplePants)escollida.GetComponent(typeof(ClickSimplePants))).changeGraficaTrue();
 	}
 
 	public virtual void gestioClick(double n)
 	{
 		foreach (Transform item in obj.transform)
 		{
-			Transform transform = item;
-			GameObject gameObject = transform.gameObject;
-			if (gameObject.transform.name != Convert.ToString("pantalla") + n)
+			GameObject pantalla = item.gameObject;
+			if (pantalla.transform.name != "pantalla" + n)
 			{
-				((ClickSimplePants)gameObject.GetComponent(typeof(ClickSimplePants))).resetClick();
+				((ClickSimplePants)pantalla.GetComponent(typeof(ClickSimplePants))).resetClick();
 			}
 		}
-		GameObject gameObject2 = GameObject.Find(Convert.ToString("pantalla") + n);
-		((ClickSimplePants)gameObject2.GetComponent(typeof(ClickSimplePants))).changeGraficaTrue();
+		GameObject escollida = GameObject.Find("pantalla" + n);
+		((ClickSimplePants)escollida.GetComponent(typeof(ClickSimplePants))).changeGraficaTrue();
 		Debug.Log(Convert.ToString("pantalla_") + n);
 		((MainControl)MainObj.GetComponent(typeof(MainControl))).setPantallaActual(n);
 	}

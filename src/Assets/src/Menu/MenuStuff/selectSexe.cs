@@ -18,26 +18,25 @@ public class selectSexe : MonoBehaviour
 
 	public virtual void persoSeleccionatInici()
 	{
-		GameObject gameObject = GameObject.Find("perso0");
-		((ClickSimplePerso)gameObject.GetComponent(typeof(ClickSimplePerso))).changeGraficaTrue();
+		GameObject perso0 = GameObject.Find("perso0");
+		((ClickSimplePerso)perso0.GetComponent(typeof(ClickSimplePerso))).changeGraficaTrue();
 		gestioClickPerso(0.0);
 	}
 
 	public virtual void gestioClickPerso(double n)
 	{
-		((MainControl)MainObj.GetComponent(typeof(MainControl))).persoSexeSeleciconat(n);
+		((MainControl)MainObj.GetComponent(typeof(MainControl))).persoSexeSeleccionat(n);
 		foreach (Transform item in obj.transform)
 		{
-			Transform transform = item;
-			GameObject gameObject = transform.gameObject;
-			if (gameObject.transform.name == Convert.ToString("perso") + n)
+			GameObject perso = item.gameObject;
+			if (perso.transform.name == "perso" + n)
 			{
-				GameObject gameObject2 = GameObject.Find(Convert.ToString("perso") + n);
-				((ClickSimplePerso)gameObject2.GetComponent(typeof(ClickSimplePerso))).changeGraficaTrue();
+				GameObject escollit = GameObject.Find("perso" + n);
+				((ClickSimplePerso)escollit.GetComponent(typeof(ClickSimplePerso))).changeGraficaTrue();
 			}
-			else if (gameObject.transform.name == "perso1" || gameObject.transform.name == "perso0")
+			else if (perso.transform.name == "perso1" || perso.transform.name == "perso0")
 			{
-				((ClickSimplePerso)gameObject.GetComponent(typeof(ClickSimplePerso))).resetClick();
+				((ClickSimplePerso)perso.GetComponent(typeof(ClickSimplePerso))).resetClick();
 			}
 		}
 		Debug.Log(Convert.ToString("gestioClickPerso ") + n);
