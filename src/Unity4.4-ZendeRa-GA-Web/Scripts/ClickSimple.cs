@@ -21,7 +21,7 @@ public class ClickSimple : ClickSimplePersoBt
 
     public virtual object valorClick()
     {
-        return ((UnityEngine.Object)((Component)this).gameObject).name;
+        return gameObject.name;
     }
 
     public virtual void resetClick()

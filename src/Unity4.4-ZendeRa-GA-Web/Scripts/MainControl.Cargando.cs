@@ -5,11 +5,11 @@ public partial class MainControl
 {
     public virtual void mostraCargandoSp()
     {
-        ((Component) (this.cargando_txt.transform)).active = true;
+        this.cargando_txt.transform.active = true;
     }
     public virtual void amagaCargandoSp()
     {
-        ((Component) (this.cargando_txt.transform)).active = false;
+        this.cargando_txt.transform.active = false;
     }
     public virtual void textureSelect(System.String nom)
     {

@@ -61,7 +61,7 @@ public class MenuController : MonoBehaviour
     public virtual void setnumCircuitEscollit(int n)
     {
         numCircuitEscollit = n;
-        UnityEngine.Application.LoadLevel(Boo.Lang.Runtime.RuntimeServices.op_Addition("circuit_", (object)n));
+        UnityEngine.Application.LoadLevel(Boo.Lang.Runtime.RuntimeServices.op_Addition("circuit_", n));
     }
 
     public virtual int getcircuitEscollit()
@@ -85,7 +85,7 @@ public class MenuController : MonoBehaviour
         UnityScript.Lang.Array temps;
         temps = new UnityScript.Lang.Array();
         int i;
-        for (i = 1; i <= numCircuits; i++) temps.push(PlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition("tempsCircuit", (object)i)));
+        for (i = 1; i <= numCircuits; i++) temps.push(PlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition("tempsCircuit", i)));
         return temps;
     }
 

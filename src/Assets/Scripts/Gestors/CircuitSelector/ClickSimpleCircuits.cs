@@ -9,11 +9,11 @@ public class ClickSimpleCircuits : ClickSimplePersos
 
     public override void OnMouseDown()
     {
-        string nom = ((UnityEngine.Object)((Component)this).gameObject).name;
-        if (!((circuitSelector)(object)MenuObj.GetComponent(typeof(circuitSelector))).getInfoJugable(nom)) return;
-        ((circuitSelector)(object)MenuObj.GetComponent(typeof(circuitSelector))).clickComprover();
-        ((circuitSelector)(object)MenuObj.GetComponent(typeof(circuitSelector))).clickGestor(nom);
+        string nom = gameObject.name;
+        if (!((circuitSelector)MenuObj.GetComponent(typeof(circuitSelector))).getInfoJugable(nom)) return;
+        ((circuitSelector)MenuObj.GetComponent(typeof(circuitSelector))).clickComprover();
+        ((circuitSelector)MenuObj.GetComponent(typeof(circuitSelector))).clickGestor(nom);
         clickedBool = true;
-        ((Component)this).transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
+        transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
     }
 }

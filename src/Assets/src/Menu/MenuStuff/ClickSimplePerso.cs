@@ -9,7 +9,7 @@ public class ClickSimplePerso : ClickSimple
 
     public override object valorClick()
     {
-        string nom = ((UnityEngine.Object)((Component)this).gameObject).name;
+        string nom = gameObject.name;
         return System.Convert.ToDouble(nom.Substring(nom.Length - 1));
     }
 }
